@@ -50,7 +50,7 @@ namespace SolvoRio.Library_Resources
 
                 // Updates the database from the DataSet table
                 // Will actually execute the SQL statements
-                switch (DBPara.DBType)
+                switch (Application_DBPath.DB_Type)
                 {
                     case "MSSQL":
                         MSSQLDBAdapter.Update(_DBLayer.DBDataset, _DBLayer.DBTableName);
@@ -69,7 +69,7 @@ namespace SolvoRio.Library_Resources
 
         internal void SetSQLCommand_DBAdapter(DBLayer_Value _DBLayer)
         {
-            switch (DBPara.DBType)
+            switch (Application_DBPath.DB_Type)
             {
                 case "MSSQL":
                     var insertCmd = new SqlCommand { CommandText = SQLCmd_String.Insert_SQLString };
@@ -101,7 +101,7 @@ namespace SolvoRio.Library_Resources
                 Set_MSSQLString(_DBLayer.DBTableName);
                 SetSQLCommand_DBAdapter(_DBLayer);
 
-                switch (DBPara.DBType)
+                switch (Application_DBPath.DB_Type)
                 {
                     case "MSSQL":
                         MSSQLDBAdapter.Update(_DBLayer.DBDataset, _DBLayer.DBTableName);

@@ -24,7 +24,7 @@ namespace SolvoRio.RA_TableClass
             #endregion
             
             public static string License_No = Library_Resources.RA_LicensInfo.License_Profile;
-            public static string User_Profile = Library_Resources.RA_LicensInfo.Profile_TableName;                  
+            public static string User_Profile = Library_Resources.RA_LicensInfo.Company_Profile;                  
 
         }
 

@@ -3,16 +3,10 @@ using System.Drawing;
 using DevExpress;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 
-using SolvoRio.LibraryClass.DBLayer;
-using SolvoRio.Library_Resources.Language;
 
 namespace SolvoRio.Library_Resources {
     public class RA_DisplayFields

@@ -4,17 +4,10 @@ using DevExpress;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
-using DevExpress.XtraEditors.Filtering;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout;
 
-using SolvoRio.LibraryClass.DBLayer;
-using SolvoRio.Library_Resources.Language;
-using SolvoRio.Library_SQLData.Tables;
 
 namespace SolvoRio.Library_Resources {
     public class RA_InputFields {
