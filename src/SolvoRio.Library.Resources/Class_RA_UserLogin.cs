@@ -172,6 +172,7 @@ namespace SolvoRio.Library_Resources
         public static string Demo_OnlineID = "";
         public static string System_Interface = "";
         public static bool With_API = false;
+        public static string SolnoRa_ServiceURL = "http://203.0.113.10:3035/DataDownload/DownloadService.svc";
     }
 
     /// <summary>

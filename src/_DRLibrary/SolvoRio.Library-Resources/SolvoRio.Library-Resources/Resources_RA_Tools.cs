@@ -57,7 +57,7 @@ namespace SolvoRio.Library_Resources
                 {
                     using (var client = new WebClient())
                     {
-                        using (client.OpenRead("http://203.0.113.10:3035/DataDownload/DownloadService.svc"))
+                        using (client.OpenRead(GlobalParameter.SolnoRa_ServiceURL))
                         {
                             return true;
                         }
@@ -102,7 +102,7 @@ namespace SolvoRio.Library_Resources
                 {
                     using (var client = new WebClient())
                     {
-                        using (client.OpenRead("http://203.0.113.10:3035/DataDownload/DownloadService.svc"))
+                        using (client.OpenRead(GlobalParameter.SolnoRa_ServiceURL))
                         {
                             return true;
                         }
