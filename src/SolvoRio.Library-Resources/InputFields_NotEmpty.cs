@@ -72,6 +72,7 @@ namespace SolvoRio.Library_Resources
                 {
                     inputCtrl.Focus();
                 }
+                OnControlLeaveEvent?.Invoke(inputCtrl, bInvalid);
             }
         }
 

@@ -367,6 +367,7 @@ namespace SolvoRio.Library_Resources {
                                 mInput.Text = rValue.ToString("F1");
                                 break;
                         }
+                        lValue = true;
                     }
                     break;
                 case Number_Value.Positive:

@@ -217,7 +217,7 @@ namespace SolvoRio.Library_Resources
         {
             private static DataSet SkinDBDataset = new DataSet();
             private static string Skin_TableName = "SKIN";
-            private static string Setting_Filename = Application.StartupPath + "\\Skin.xml";
+            private static string Setting_Filename = Path.Combine(Application.StartupPath, "Skin.xml");
 
             public static Entity_FieldName GetValue_UI()
             {

@@ -76,7 +76,7 @@ namespace SolvoRio.Library_Resources
 
             public static String Get_DLL_Version(string _DLLName)
             {
-                string sFilename = String.Format("{0}\\{1}", Application.StartupPath, _DLLName);
+                string sFilename = Path.Combine(Application.StartupPath, _DLLName);
 
                 FileVersionInfo myFileVersionInfo = FileVersionInfo.GetVersionInfo(sFilename);
 
