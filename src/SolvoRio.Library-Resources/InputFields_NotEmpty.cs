@@ -59,6 +59,7 @@ namespace SolvoRio.Library_Resources
 
         public void ClearList()
         {
+            foreach (var item in _list) item.Value.Leave -= inputCtrl_Leave;
             _list.Clear();
         }
 
@@ -86,7 +87,7 @@ namespace SolvoRio.Library_Resources
 
             dtvalidator.SetValidationRule(inputCtrl, rule);
 
-            bVal = dtvalidator.Validate();
+            bVal = dtvalidator.Validate(inputCtrl);
 
             return bVal;
         }

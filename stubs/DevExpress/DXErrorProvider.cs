@@ -52,21 +52,36 @@ namespace DevExpress.XtraEditors.DXErrorProvider
 
         public DXValidationProvider(ContainerControl container) : base(container) { }
 
+        // a null rule removes the control's rule
         public void SetValidationRule(Control control, ConditionValidationRule rule)
         {
-            rules[control] = rule;
+            if (rule == null) rules.Remove(control);
+            else rules[control] = rule;
+        }
+
+        public void RemoveControlError(Control control)
+        {
+            SetError(control, "");
         }
 
         public bool Validate()
         {
             bool valid = true;
-            foreach (KeyValuePair<Control, ConditionValidationRule> rule in rules)
+            foreach (Control control in rules.Keys)
             {
-                bool passed = rule.Value.Validate(rule.Key.Text);
-                SetError(rule.Key, passed ? "" : rule.Value.ErrorText);
-                valid &= passed;
+                valid &= Validate(control);
             }
             return valid;
+        }
+
+        // checks the one control's rule; a control without a rule is valid
+        public bool Validate(Control control)
+        {
+            ConditionValidationRule rule;
+            if (!rules.TryGetValue(control, out rule)) return true;
+            bool passed = rule.Validate(control.Text);
+            SetError(control, passed ? "" : rule.ErrorText);
+            return passed;
         }
     }
 }

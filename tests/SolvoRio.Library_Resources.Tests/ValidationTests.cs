@@ -41,6 +41,9 @@ namespace SolvoRio.Library_Resources.Tests
             Assert.False(RA_InputFields.StringInput_Mandatory(ref validator, input, false));
             Assert.Equal("Invalid code...Please Check !", validator.GetError(input));
             Assert.True(RA_InputFields.StringInput_Mandatory(ref validator, input, true));
+            Assert.Equal("", validator.GetError(input));
+            TextEdit other = new TextEdit { Text = "Ringgit" };
+            Assert.True(RA_InputFields.StringText_Mandatory(ref validator, other));
         }
 
         [Fact]
@@ -81,6 +84,9 @@ namespace SolvoRio.Library_Resources.Tests
                 Application.DoEvents();
                 Assert.Same(code, left);
                 Assert.False(valid);
+                notEmpty.CheckControl(desc);
+                Assert.Same(desc, left);
+                Assert.True(valid);
 
                 Assert.False(notEmpty.CheckAll_InputFields());
                 code.Text = "MYR";
@@ -101,6 +107,9 @@ namespace SolvoRio.Library_Resources.Tests
                 validation.OnControlLeaveEvent += (sender, result) => valid = result;
                 validation.CheckControl(code);
                 Assert.False(valid);
+                validation.AddControl(desc);
+                validation.CheckControl(desc);
+                Assert.True(valid);
                 Assert.False(validation.CheckAll_InputFields());
             }
         }

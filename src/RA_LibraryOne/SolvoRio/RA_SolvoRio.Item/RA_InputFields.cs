@@ -96,7 +96,8 @@ namespace SolvoRio.Library_Resources {
         {
             if (lTrue == true)
             {
-                dxValidationProvider1.Dispose();
+                dxValidationProvider1.SetValidationRule(mInput, null);
+                dxValidationProvider1.RemoveControlError(mInput);
                 return true;
             }
             else
