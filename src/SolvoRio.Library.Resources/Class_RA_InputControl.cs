@@ -44,6 +44,7 @@ namespace SolvoRio.Library_Resources
 
                 bool lEnable = (Editable.Yes == EditType ? true : false);
 
+                mInputField.Properties.ReadOnly = false;
                 if (Editable.ReadOnly == EditType)
                 {
                     lEnable = true;
@@ -70,6 +71,7 @@ namespace SolvoRio.Library_Resources
 
                 bool lEnable = (Editable.Yes == EditType ? true : false);
 
+                mInputField.Properties.ReadOnly = false;
                 if (Editable.ReadOnly == EditType)
                 {
                     lEnable = true;
@@ -104,6 +106,7 @@ namespace SolvoRio.Library_Resources
 
                 bool lEnable = (Editable.Yes == EditType ? true : false);
 
+                mInputField.Properties.ReadOnly = false;
                 if (Editable.ReadOnly == EditType)
                 {
                     lEnable = true;
@@ -125,6 +128,7 @@ namespace SolvoRio.Library_Resources
 
                 bool lEnable = (Editable.Yes == EditType ? true : false);
 
+                mInputField.Properties.ReadOnly = false;
                 if (Editable.ReadOnly == EditType)
                 {
                     lEnable = true;
@@ -151,7 +155,7 @@ namespace SolvoRio.Library_Resources
                 if (_Input.Text.Length > 0)
                 {
                     string tmpValue = _Input.DateTime.ToString("dd/MM/yyyy");
-                    lValue = Convert.ToDateTime(tmpValue);
+                    lValue = DateTime.ParseExact(tmpValue, "dd/MM/yyyy", null);
                 }
                 else
                 {

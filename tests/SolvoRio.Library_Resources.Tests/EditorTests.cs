@@ -40,6 +40,9 @@ namespace SolvoRio.Library_Resources.Tests
             Assert.True(input.Enabled);
             Assert.True(input.ReadOnly);
             Assert.Equal(HorzAlignment.Far, input.Properties.AppearanceDisabled.TextOptions.HAlignment);
+            RA_DisplayFields.InputValue(input, "MYR", Editable.Yes);
+            Assert.False(input.ReadOnly);
+            RA_DisplayFields.InputValue(input, "MYR", Editable.ReadOnly);
 
             RA_DisplayFields.Set_ReadOnly(input, Set_YesNo.No);
             Assert.False(input.ReadOnly);
@@ -54,6 +57,8 @@ namespace SolvoRio.Library_Resources.Tests
             RA_InputControl.Display_InputField.Input_Value(input, " USD ", Editable.ReadOnly);
             Assert.Equal("USD", input.Text);
             Assert.True(input.ReadOnly);
+            RA_InputControl.Display_InputField.Input_Value(input, "USD", Editable.Yes);
+            Assert.False(input.ReadOnly);
         }
 
         [Fact]
@@ -100,7 +105,7 @@ namespace SolvoRio.Library_Resources.Tests
         }
 
         [Fact]
-        public void DefaultValues_OnlyFillAnEmptyField()
+        public void DefaultValues_OnlyFillAnEmptyField_SetValueAlwaysSets()
         {
             TextEdit currency = new TextEdit();
             TextEdit rate = new TextEdit();
@@ -117,9 +122,10 @@ namespace SolvoRio.Library_Resources.Tests
             RA_InputEditor.Set_DefaultValue(input, "HQ");
             Assert.Equal("HQ", input.Text);
             RA_InputFields.Default_InputValue(input, "JHB");
-            RA_InputFields.Set_Value(input, "PKG");
             Assert.Equal("HQ", input.Text);
             input.Text = "";
+            RA_InputFields.Default_InputValue(input, "JHB");
+            Assert.Equal("JHB", input.Text);
             RA_InputFields.Set_Value(input, "PKG");
             Assert.Equal("PKG", input.Text);
 
@@ -154,6 +160,12 @@ namespace SolvoRio.Library_Resources.Tests
             date.DateTime = new DateTime(2026, 12, 25, 9, 30, 0);
             Assert.Equal(new DateTime(2026, 12, 25), RA_InputEditor.Get_DateValue(date));
             Assert.Equal(new DateTime(2026, 12, 25), RA_InputControl.GetValue.Date_Value(date));
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            date.DateTime = new DateTime(2026, 12, 25);
+            Assert.Equal(new DateTime(2026, 12, 25), RA_InputControl.GetValue.Date_Value(date));
+            date.DateTime = new DateTime(2026, 3, 4);
+            Assert.Equal(new DateTime(2026, 3, 4), RA_InputControl.GetValue.Date_Value(date));
+            CultureInfo.CurrentCulture = new CultureInfo("en-GB");
 
             CheckEdit check = new CheckEdit { Checked = true };
             Assert.True(RA_InputEditor.Get_CheckValue(check));

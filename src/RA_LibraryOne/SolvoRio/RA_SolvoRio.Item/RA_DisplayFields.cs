@@ -38,6 +38,7 @@ namespace SolvoRio.Library_Resources {
 
             mInputField.Text = string.IsNullOrEmpty(mText) ? "" : mText.Trim();
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -54,6 +55,7 @@ namespace SolvoRio.Library_Resources {
 
             mInputField.EditValue = null == mText ? "" : string.IsNullOrEmpty(mText.Trim()) ? "" : mText.Trim();
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -76,6 +78,7 @@ namespace SolvoRio.Library_Resources {
                 mInputField.DateTime = mText;
             }
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -99,6 +102,7 @@ namespace SolvoRio.Library_Resources {
                 mInputField.Text = mText.ToShortDateString();
             }
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -115,6 +119,7 @@ namespace SolvoRio.Library_Resources {
 
             mInputField.EditValue = mText;
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -131,6 +136,7 @@ namespace SolvoRio.Library_Resources {
 
             mInputField.Text = mText.ToString();
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -148,6 +154,7 @@ namespace SolvoRio.Library_Resources {
 
             mInputField.Checked = lText;
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;
@@ -164,6 +171,7 @@ namespace SolvoRio.Library_Resources {
 
             mInputField.SelectedIndex = lText ? 1 : 0;
             bool EnabledType = EditType == Editable.Yes ? true : false;
+            mInputField.Properties.ReadOnly = false;
             if (Editable.ReadOnly == EditType)
             {
                 EnabledType = true;

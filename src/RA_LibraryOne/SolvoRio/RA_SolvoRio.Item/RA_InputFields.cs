@@ -22,11 +22,7 @@ namespace SolvoRio.Library_Resources {
         }
         public static void Set_Value(DevExpress.XtraEditors.TextEdit _Input, string _Value)
         {
-            string _InputValue = RA_InputEditor.Get_StringValue(_Input);
-            if (string.IsNullOrEmpty(_InputValue))
-            {
-                RA_DisplayFields.InputValue(_Input, _Value, Editable.Yes);
-            }
+            RA_DisplayFields.InputValue(_Input, _Value, Editable.Yes);
         }
 
         public static bool InputString_Mandatory(ref DXValidationProvider dxValidationProvider1, DevExpress.XtraEditors.TextEdit _Input)
