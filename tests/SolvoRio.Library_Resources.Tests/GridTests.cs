@@ -69,6 +69,7 @@ namespace SolvoRio.Library_Resources.Tests
             Assert.Equal("", RA_GridRowFields.Format_Date(""));
             Assert.Equal("25/12/2026", RA_GridRowFields.Format_Date2("2026-12-25"));
             Assert.Equal("", RA_GridRowFields.Format_Date2("1900-01-01"));
+            Assert.Equal("", RA_GridRowFields.Format_Date2(""));
 
             Assert.Equal("Yes", RA_GridRowFields.ChangeTo_YesNo(new CustomColumnDisplayTextEventArgs(true)));
             Assert.Equal("No ", RA_GridRowFields.ChangeTo_YesNo(new CustomColumnDisplayTextEventArgs(false)));
@@ -92,17 +93,19 @@ namespace SolvoRio.Library_Resources.Tests
             Assert.Equal("-", RA_DBColumn<string>.FormatValue(DBNull.Value, "-"));
             Assert.Equal("-", RA_DBColumn<string>.FormatValue(" ", "-"));
             Assert.Equal(2.5m, RA_DBColumn<decimal>.FormatValue(2.5m, 0m));
-            Assert.Equal(0, RA_DBColumn<long>.FormatValue(7L, 1L));
+            Assert.Equal(7, RA_DBColumn<long>.FormatValue(7L, 1L));
 
             Assert.Equal("-", RA_DBColumn<string>.Format_Value("", "-"));
             Assert.Equal(5, RA_DBColumn<int>.Format_Value(5, 0));
+            Assert.Equal("-", RA_DBColumn<string>.Format_Value(DBNull.Value, "-"));
             Assert.Throws<InvalidCastException>(() => RA_DBColumn<string>.xFormatValue(5, "-"));
             Assert.Equal("-", RA_DBColumn<string>.xFormatValue(DBNull.Value, "-"));
             Assert.True(RA_DBColumn<bool>.xFormatValue(true, false));
 
             Assert.Equal("-", RA_DBColumn<string>.FormatValue_SetDefault(DBNull.Value, "-"));
             Assert.Equal("J1", RA_DBColumn<string>.FormatValue_SetDefault("J1", "-"));
-            Assert.Equal(default(DateTime), RA_DBColumn<DateTime>.FormatValue_SetDefault(DateTime.Now, DateTime.MinValue));
+            Assert.Equal(new DateTime(2026, 12, 25), RA_DBColumn<DateTime>.FormatValue_SetDefault(new DateTime(2026, 12, 25), DateTime.MinValue));
+            Assert.Equal(2.5m, RA_DBColumn<decimal>.FormatValue_SetDefault(2.5m, 0m));
 
             DataRow row = jobs.Rows[0];
             Assert.Equal("J", RA_Tools.CommonUse.GetDataRow_ColumnSize(row, "Job_No", 1));

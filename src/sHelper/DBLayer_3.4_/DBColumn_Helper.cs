@@ -106,6 +106,7 @@ namespace SolvoRio.Library_Resources
 
                     default:
 
+                        Return_Value = (T)value;
                         break;
                 }
             }
@@ -121,6 +122,7 @@ namespace SolvoRio.Library_Resources
 
             switch (oTypeCode)
             {
+                case "DBNULL":
                 case "STRING":
                     if (string.IsNullOrEmpty(value.ToString().Trim()))
                     {
@@ -183,6 +185,7 @@ namespace SolvoRio.Library_Resources
 
                 default:
 
+                    Return_Value = (T)value;
                     break;
             }
 
@@ -203,6 +206,7 @@ namespace SolvoRio.Library_Resources
 
             switch (oTypeCode)
             {
+                case "DBNULL":
                 case "STRING":
                     if (string.IsNullOrEmpty(value.ToString().Trim()))
                     {
@@ -240,6 +244,7 @@ namespace SolvoRio.Library_Resources
                     break;
 
                 default:
+                    Return_Value = (T)value;
                     break;
             }
 

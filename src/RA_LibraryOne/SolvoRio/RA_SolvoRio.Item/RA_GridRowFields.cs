@@ -7,7 +7,7 @@ namespace SolvoRio.Library_Resources {
         public static string Format_Date2(string _Column)
         {
             string _FieldNew;
-            string _FieldOld = Convert.ToDateTime(_Column).ToString("dd/MM/yyyy");
+            string _FieldOld = string.IsNullOrEmpty(_Column) ? "" : Convert.ToDateTime(_Column).ToString("dd/MM/yyyy");
             if (_FieldOld == Library_Resources.RA_Parameter.Default_Value.Date_Value.ToString("dd/MM/yyyy")
                 || string.IsNullOrEmpty(_FieldOld))
             {
