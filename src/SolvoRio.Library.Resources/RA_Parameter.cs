@@ -108,7 +108,7 @@ namespace SolvoRio.Library_Resources
             public const string Serawak = "Serawak";
             public const string Wilayah = "Wilayah";
             public const string Aloh_Star = "Aloh_Star";
-            public const string Tenggaru = "Kelantan";
+            public const string Tenggaru = "Tenggaru";
 
         }
 

@@ -134,6 +134,7 @@ namespace SolvoRio.Library_Resources.Tests
             Assert.Equal("", RA_Tools.CommonUse.Init_StringValue(null));
             Assert.Equal("report_DTemp.xml", RA_Tools.CommonUse.Get_TemporaryFile("report.xml"));
             Assert.Equal("report", RA_Tools.CommonUse.Get_TemporaryFile("report"));
+            Assert.Equal("out.v2/report.2026_DTemp.xml", RA_Tools.CommonUse.Get_TemporaryFile("out.v2/report.2026.xml"));
             Assert.Equal("ABC", RA_Tools.Format_Value.Fix_StringLenght("ABC DEF", 4));
             Assert.Equal("AB", RA_Tools.Format_Value.Fix_StringLenght("AB ", 4));
             Assert.Equal("HQ", RA_DefaultValue.String_Value("  ", " HQ "));
@@ -151,6 +152,8 @@ namespace SolvoRio.Library_Resources.Tests
         {
             Assert.Equal(RA_LicensInfo.Company_Profile, DBTable_Structure.Table_Name.User_Profile);
             Assert.Equal(RA_LicensInfo.License_Profile, DBTable_Structure.Table_Name.License_No);
+            Assert.EndsWith(")", RA_DBStructure.Table_Structure.Table_LicNo.Trim());
+            Assert.EndsWith(")", RA_DBStructure.Table_Structure.Table_Profile.Trim());
         }
     }
 }

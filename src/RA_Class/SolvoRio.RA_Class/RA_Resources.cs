@@ -37,7 +37,7 @@ namespace SolvoRio.Library_Resources
                                                     " [Post_Code][nchar](10) NULL, [Tel_No][nchar](14) NULL, [Fax_No][nchar](14) NULL, "                                             +
                                                     " [Contact_Name][nchar](35) NULL, [Contact_Level][nchar](20) NULL, [Contact_TelNo][nchar](14) NULL, "                            +
                                                     " [ORG_TYPE][nchar](1) NULL, [BRANCH][nchar](10) NULL, [Agent_Code][nchar](7) NULL, "                                            +
-                                                    " [OnlineID][nchar](17) NULL " ;
+                                                    " [OnlineID][nchar](17) NULL ) " ;
        }
     }
 }

@@ -104,11 +104,14 @@ namespace SolvoRio.Library_Resources
                 Select_SQL = string.IsNullOrEmpty(_Key.Select_SQL) ? "" : _Key.Select_SQL.Trim(),
                 Master_No = string.IsNullOrEmpty(_Key.Master_No) ? "" : _Key.Master_No.Trim(),
                 Rec_GUID = string.IsNullOrEmpty(_Key.Rec_GUID) ? "" : _Key.Rec_GUID.Trim(),
+                eDoc_GUID = string.IsNullOrEmpty(_Key.eDoc_GUID) ? "" : _Key.eDoc_GUID.Trim(),
                 SCN_No = string.IsNullOrEmpty(_Key.SCN_No) ? "" : _Key.SCN_No.Trim(),
                 CT_No = string.IsNullOrEmpty(_Key.CT_No) ? "" : _Key.CT_No.Trim(),
                 SeekKey_Change = _Key.SeekKey_Change,
                 SeekKey = string.IsNullOrEmpty(_Key.SeekKey) ? "" : _Key.SeekKey,
                 SeekSQL = string.IsNullOrEmpty(_Key.SeekSQL) ? "" : _Key.SeekSQL,
+                Select_String = string.IsNullOrEmpty(_Key.Select_String) ? "" : _Key.Select_String,
+                SeekRecord_Key = string.IsNullOrEmpty(_Key.SeekRecord_Key) ? "" : _Key.SeekRecord_Key,
                 Trx_Date = _Key.Trx_Date,
                 Trx_Time = string.IsNullOrEmpty(_Key.Trx_Time) ? "" : _Key.Trx_Time,
                 Account_No = string.IsNullOrEmpty(_Key.Account_No) ? "" : _Key.Account_No,
@@ -545,7 +548,7 @@ namespace SolvoRio.Library_Resources
             {
                 if (mTextEditor.Text.Contains("-"))
                 {
-                    sSplitData = mTextEditor.Text.Split('-');
+                    sSplitData = mTextEditor.Text.Split(new[] { '-' }, 2);
                     sReturnValue = sSplitData[1].Trim();
                 }
                 else
@@ -569,7 +572,7 @@ namespace SolvoRio.Library_Resources
             {
                 if (mTextEditor.Text.Contains("-"))
                 {
-                    sSplitData = mTextEditor.Text.Split('-');
+                    sSplitData = mTextEditor.Text.Split(new[] { '-' }, 2);
                     sReturnValue = sSplitData[1].Trim();
                 }
                 else

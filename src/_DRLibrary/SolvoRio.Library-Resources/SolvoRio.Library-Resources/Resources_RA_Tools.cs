@@ -177,7 +177,7 @@ namespace SolvoRio.Library_Resources
 
                 if (sTokens.Length > 1)
                 {
-                    sTempFilename = sTokens[0].Trim() + "_DTemp" + "." + sTokens[1];
+                    sTempFilename = string.Join(".", sTokens, 0, sTokens.Length - 1).Trim() + "_DTemp" + "." + sTokens[sTokens.Length - 1];
                 }
                 else
                 {
