@@ -207,6 +207,8 @@ namespace SolvoRio.Library_Resources
             switch (oTypeCode)
             {
                 case "DBNULL":
+                    break;
+
                 case "STRING":
                     if (string.IsNullOrEmpty(value.ToString().Trim()))
                     {
