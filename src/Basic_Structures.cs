@@ -650,21 +650,21 @@ namespace SolvoRio.Library_Resources
         public static string Get_GroupCheckValue(DevExpress.XtraEditors.CheckedListBoxControl mTextInput)
         {
             string[] sSplitData;
-            string nReturnValue = "";
+            string sReturnValue = "";
 
             foreach (DevExpress.XtraEditors.Controls.CheckedListBoxItem item in mTextInput.CheckedItems)
             {
                 if (item.CheckState == CheckState.Checked)
                 {
                     sSplitData = item.Description.Split('-');
-                    nReturnValue += sSplitData[0].Trim();
-                    if (nReturnValue != "")
+                    sReturnValue += sSplitData[0].Trim();
+                    if (sReturnValue != "")
                     {
-                        nReturnValue += ";";
+                        sReturnValue += ";";
                     }
                 }
             }
-            return nReturnValue;
+            return sReturnValue;
         }
 
         public static void SetInputField_CharCase(TextEdit mInput, CharacterCasing mCharType)

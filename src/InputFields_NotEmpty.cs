@@ -65,15 +65,15 @@ namespace SolvoRio.Library_Resources
 
         public void CheckControl(System.Windows.Forms.Control inputCtrl)
         {
-            bool bInvalid = false;
+            bool bValid = false;
 
             if (_list.ContainsKey(inputCtrl.Name))
             {
-                if (!(bInvalid = ExecuteChecking(inputCtrl)))
+                if (!(bValid = ExecuteChecking(inputCtrl)))
                 {
                     inputCtrl.Focus();
                 }
-                OnControlLeaveEvent?.Invoke(inputCtrl, bInvalid);
+                OnControlLeaveEvent?.Invoke(inputCtrl, bValid);
             }
         }
 

@@ -51,8 +51,8 @@ namespace SolvoRio.Library_Resources {
         {
             string Rtn_Text = "No ";
             string _BoolSet = "";
-            bool cRtn = System.DBNull.Value.Equals(mColumn.Value);
-            if (cRtn)
+            bool bIsNull = System.DBNull.Value.Equals(mColumn.Value);
+            if (bIsNull)
             {
                 Rtn_Text = "No ";
             }
@@ -111,8 +111,8 @@ namespace SolvoRio.Library_Resources {
         {
             string Rtn_Text = "-";
             string _BoolSet = "";
-            bool cRtn = System.DBNull.Value.Equals(mColumn.Value);
-            if (cRtn)
+            bool bIsNull = System.DBNull.Value.Equals(mColumn.Value);
+            if (bIsNull)
             {
                 Rtn_Text = "-";
             }

@@ -210,22 +210,22 @@ namespace SolvoRio.Library_Resources
 
             public static bool Close_Screen()
             {
-                bool bCrg = false;
+                bool bClose = false;
                 if (MessageBox.Show("Close this Screen ?", "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
-                { bCrg = true; }
+                { bClose = true; }
 
-                return bCrg;
+                return bClose;
             }
 
             //close screen message
 
             public static bool Close_Screen(string _Msg)
             {
-                bool bCrg = false;
+                bool bClose = false;
                 if (MessageBox.Show(string.Format("{0}{1}{2} Close this System ?", _Msg, System.Environment.NewLine, System.Environment.NewLine), "Confirmation", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
-                { bCrg = true; }
+                { bClose = true; }
 
-                return bCrg;
+                return bClose;
             }
 
             //Open Child Form
@@ -428,8 +428,8 @@ namespace SolvoRio.Library_Resources
                 try
                 {
                     ManagementObjectSearcher objSearcher = new ManagementObjectSearcher("Select ProcessorID From Win32_processor");
-                    ManagementObjectCollection objIadecoll = objSearcher.Get();
-                    foreach (ManagementObject managObj in objIadecoll)
+                    ManagementObjectCollection objCollection = objSearcher.Get();
+                    foreach (ManagementObject managObj in objCollection)
                     {
                         cpuInfo = managObj["ProcessorID"].ToString();
                     }
