@@ -434,7 +434,7 @@ namespace SolvoRio.Library_Resources
         {
             string _Code = "";
             //Get Selected DataRow
-            DataRowView dataRowView = (DataRowView)_LookupValue.GetSelectedDataRow(); ;
+            DataRowView dataRowView = (DataRowView)_LookupValue.GetSelectedDataRow();
 
             //Check DataRow is existing.
             if (dataRowView != null)

@@ -278,8 +278,7 @@ namespace SolvoRio.Library_Resources
                         {
                             mInput.Text = "";
                             RA_InputControl.Check_Mandatory.String_Value(ref dxValidationProvider1, mInput);
-                            string tmpNumeric = "0";
-                            Numeric = Convert.ToDouble(tmpNumeric);
+                            Numeric = 0;
                             mInput.Text = Internal_Tools.Set_Precision(Numeric, _Precision);
                             lSuccess = false;
                         }

@@ -59,15 +59,12 @@ namespace SolvoRio.Library_Resources
 
         public static string Get_Type(BP_Type _Type)
         {
-            int tmpint = (int)_Type;
-            string tmpString = tmpint.ToString().Trim();
-            return tmpString;
+            return ((int)_Type).ToString();
         }
 
         public static string Get_Desc(BP_Type _Type)
         {
-            string tmpString = _Type.ToString().Trim();
-            return tmpString;
+            return _Type.ToString();
         }
     }
 
@@ -95,15 +92,12 @@ namespace SolvoRio.Library_Resources
 
             public static string Get_Type(BP_Type _Type)
             {
-                int tmpint = (int)_Type;
-                string tmpString = tmpint.ToString().Trim();
-                return tmpString;
+                return ((int)_Type).ToString();
             }
 
             public static string Get_Desc(BP_Type _Type)
             {
-                string tmpString = _Type.ToString().Trim();
-                return tmpString;
+                return _Type.ToString();
             }
         } 
 

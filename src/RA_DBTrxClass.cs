@@ -98,8 +98,7 @@ namespace SolvoRio.Library_Resources
         public bool DeleteRecord_DBAdapter(ref DBLayer_Value _DBLayer)
         {
             bool lDelete = false;
-            Appl_TableKey Key = new Appl_TableKey();
-            Key = Set_TableKey(Key);
+            Set_TableKey(new Appl_TableKey());
 
             try
             {

@@ -28,8 +28,7 @@ namespace SolvoRio.Library_Resources {
 
         public static void Set_Color(DevExpress.XtraEditors.TextEdit mInputField, Color _Color)
         {
-            Color ForeColor = _Color;
-            mInputField.Properties.Appearance.ForeColor = ForeColor;
+            mInputField.Properties.Appearance.ForeColor = _Color;
         }
 
         public static void InputValue(DevExpress.XtraEditors.TextEdit mInputField, string mText, Editable EditType)

@@ -74,7 +74,6 @@ namespace SolvoRio.Library_Resources {
         public static bool StringText_Mandatory(ref DevExpress.XtraEditors.DXErrorProvider.DXValidationProvider dxValidationProvider1, DevExpress.XtraEditors.TextEdit mInput)
         {
             bool lValue = false;
-            string InputText = mInput.Text.Trim();
             if (string.IsNullOrEmpty(mInput.Text.Trim()))
             {
                 mInput.EditValue = string.Empty;

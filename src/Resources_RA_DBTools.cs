@@ -39,7 +39,6 @@ namespace SolvoRio.Library_Resources
 
         public static bool Check_RecordExist(Appl_TableKey _Key,SolvoRio.Library.DBLayer.DBLayer_Connection _DBConnect)
         {
-            string sk = _Key.SeekSQL;
             bool bValue = _DBConnect.FetchRecord(_Key.SeekSQL);
 
             return bValue;

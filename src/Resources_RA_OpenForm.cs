@@ -41,7 +41,7 @@ namespace SolvoRio.Library_Resources
 
             childForm.Text = FormLabel.Trim();
             
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = pForm;
             childForm.Show();
 
             if (childForm.Enabled !=true)
@@ -67,7 +67,7 @@ namespace SolvoRio.Library_Resources
                 { continue; }
             }
 
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = pForm;
             childForm.Show();
         }
 
@@ -190,7 +190,7 @@ namespace SolvoRio.Library_Resources
                 childForm.Text = FormLabel.Trim();
             }
 
-            childForm.MdiParent = (Form)MainForm;
+            childForm.MdiParent = pForm;
             childForm.Show();
 
             if (childForm.Enabled != true)

@@ -261,7 +261,7 @@ namespace SolvoRio.Library_Resources
 
                 childForm.Text = FormLabel.Trim();
 
-                childForm.MdiParent = (Form)MainForm;
+                childForm.MdiParent = pForm;
                 childForm.Show();
 
                 if (childForm.Enabled != true)
@@ -287,7 +287,7 @@ namespace SolvoRio.Library_Resources
                     { continue; }
                 }
 
-                childForm.MdiParent = (Form)MainForm;
+                childForm.MdiParent = pForm;
                 childForm.Show();
             }
 
@@ -408,7 +408,7 @@ namespace SolvoRio.Library_Resources
                     childForm.Text = FormLabel.Trim();
                 }
 
-                childForm.MdiParent = (Form)MainForm;
+                childForm.MdiParent = pForm;
                 childForm.Show();
 
                 if (childForm.Enabled != true)
