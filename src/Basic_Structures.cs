@@ -469,7 +469,7 @@ namespace SolvoRio.Library_Resources
             }
             else
             {
-                mDateValue = Convert.ToDateTime("01/01/1900");
+                mDateValue = RA_Parameter.Default_Value.Date_Value;
             }
 
             return mDateValue;

@@ -5,7 +5,7 @@ namespace SolvoRio.Library_Resources
 {
    public class RA_DefaultValue
     {
-        public static DateTime Date_Value = Convert.ToDateTime("01/01/1900");
+        public static DateTime Date_Value = RA_Parameter.Default_Value.Date_Value;
 
         //Default value MYR
         public static void Currency_ExRate(TextEdit _InputControl, TextEdit _NextControl)
