@@ -10,7 +10,7 @@ using Xunit;
 namespace SolvoRio.Library_Resources.Tests
 {
     /// <summary>
-    /// J16-J18 on the MariaDB that run-tests.sh starts (SOLVORIO_DB_* give its address).
+    /// Connections, database checks and record adapters on the MariaDB that run-tests.sh starts (SOLVORIO_DB_* give its address).
     /// </summary>
     public class DataLayerTests
     {

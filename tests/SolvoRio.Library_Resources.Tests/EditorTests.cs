@@ -12,7 +12,7 @@ using Xunit;
 namespace SolvoRio.Library_Resources.Tests
 {
     /// <summary>
-    /// J3 code arrays, J4 showing values, J5 reading them back, J9 control groups, J10 lookups.
+    /// Code arrays, showing values, reading them back, control groups, lookups.
     /// </summary>
     public class EditorTests
     {

@@ -5,7 +5,7 @@ using Xunit;
 namespace SolvoRio.Library_Resources.Tests
 {
     /// <summary>
-    /// J15 MDI child forms: open once, activate, close prompts.
+    /// MDI child forms: open once, activate, close prompts.
     /// </summary>
     public class FormTests : System.IDisposable
     {

@@ -9,7 +9,7 @@ using Xunit;
 namespace SolvoRio.Library_Resources.Tests
 {
     /// <summary>
-    /// J11 grid display text, J12 grid rows, J13 column values with defaults.
+    /// Grid display text, grid rows, column values with defaults.
     /// </summary>
     public class GridTests
     {

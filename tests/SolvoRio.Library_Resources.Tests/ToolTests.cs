@@ -13,7 +13,7 @@ using Xunit;
 namespace SolvoRio.Library_Resources.Tests
 {
     /// <summary>
-    /// J1 record keys, J2 skin settings, J14 passwords, J19 identity, J20 online check, J21 tools, J22 tables.
+    /// Record keys, skin settings, passwords, identity, online check, tools, tables.
     /// </summary>
     public class ToolTests
     {

@@ -6,7 +6,7 @@ using Xunit;
 namespace SolvoRio.Library_Resources.Tests
 {
     /// <summary>
-    /// J6 mandatory and format checks, J7 numeric input, J8 warning marks.
+    /// Mandatory and format checks, numeric input, warning marks.
     /// </summary>
     public class ValidationTests
     {
